@@ -4,7 +4,7 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public float end = float.MaxValue;
+		float end = float.MaxValue;
 		public static implicit operator bool(Object o) => o is not null && Time.time < o.end;
 		public static void Destroy(Object o, float t) => o.end = Time.time + t;
 	}
