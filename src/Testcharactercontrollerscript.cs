@@ -15,6 +15,7 @@ public class Testcharactercontrollerscript : MonoBehaviour
 		public bool punching; //for punching
 		Transform myTransform;
 		private bool isDead = false;
+		float deathTime;
 		public bool collisionDetected = false;
 		private bool equipmentCollision;
 		float maximum = (float)1.00E-011f;
@@ -86,6 +87,7 @@ public class Testcharactercontrollerscript : MonoBehaviour
 			anim.SetBool("Ground", grounded); //grounded
 			anim.SetFloat("vSpeed", rigidbody2D.velocity.y); // vertical speed
 			anim.SetBool ("Dead", isDead); //dead
+			if (isDead && Time.time > deathTime + 1.5f) Application.LoadLevel(2);
 			anim.SetBool("collide", collisionDetected); //hit to enemy
 			anim.SetBool("slide", sliding);
 	
@@ -109,12 +111,11 @@ public class Testcharactercontrollerscript : MonoBehaviour
 
 
 	/// <summary>
-	/// Sets isDead, but loading level 2 replaces the scene right away, so the animator may never
-	/// see Dead.
+	/// Sets isDead; FixedUpdate loads level 2 1.5 seconds later, once Dead has played.
 	/// </summary>
 	void death(){
 		isDead = true;
-		Application.LoadLevel(2);
+		deathTime = Time.time;
 	}
 
 		void Update()

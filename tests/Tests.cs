@@ -20,15 +20,15 @@ public class Tests
 	[InlineData("velocity 17.32 -10.00 scale.x 1 color 1 0 0", "Enemy")]
 	[InlineData("[collide, True]", "Enemy", "")]
 	[InlineData("color 1 1 1", "Enemy", "-Enemy")]
-	[InlineData("color 1 0 0 jumps 0 level 2 [punching, False] [Ground, True] [vSpeed, 0] [Dead, True] [collide, False] [slide, False] [Speed, 0.5]", "Deadly", "-0.5")]
+	[InlineData("[punching, False] [Ground, True] [vSpeed, 0] [Dead, True] [collide, False] [slide, False] [Speed, 0.5]", "Deadly", "-0.5")]
 	public void LastLineHolds(string expected, params string[] frames) => Assert.Contains(expected, Play(frames));
 
 	[Fact]
-	public void BreakableWallsGoOneAndAHalfSecondsAfterTheTouch()
+	public void WallsGoAndLevel2LoadsOneAndAHalfSecondsAfterTheTouch()
 	{
-		var frames = Enumerable.Repeat("", 76).Prepend("breakableWall1 breakableWall2 breakableWall3").ToArray();
-		Assert.EndsWith("scene Ground Player groundCheck breakableWall1 breakableWall2 breakableWall3", Play(frames[..74]));
-		Assert.EndsWith("scene Ground Player groundCheck", Play(frames));
+		var frames = Enumerable.Repeat("", 76).Prepend("breakableWall1 breakableWall2 breakableWall3 Deadly").ToArray();
+		Assert.Matches("color 1 0 0 jumps 0 level 0 .* breakableWall1 breakableWall2 breakableWall3 Deadly$", Play(frames[..74]));
+		Assert.Matches("level 2 .* groundCheck Deadly$", Play(frames));
 	}
 
 	[Fact]
