@@ -18,8 +18,8 @@ public class Testcharactercontrollerscript : MonoBehaviour
 		float deathTime;
 		public bool collisionDetected = false;
 		private bool equipmentCollision;
-		float maximum = (float)1.00E-011f;
-		float minimum = (float)2.00E-011f;
+		float maximum = 1.00E-011f;
+		float minimum = 2.00E-011f;
 	
 		void Start()
 		{
